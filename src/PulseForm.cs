@@ -12,8 +12,8 @@ public class PulseForm : Form
 {
     private PictureBox pictureBox1;
     private Panel panel1;
-    private Timer pls;
-    private Timer pls1;
+    private Timer pulseUp;
+    private Timer pulseDown;
     private BackgroundWorker load;
     private IContainer components = null;
 
@@ -26,14 +26,14 @@ public class PulseForm : Form
     int b = 5;
     /// <summary>
     /// Raises the shade by 1 every 15 ms, taking 64 steps from 5 to 69, then stops itself and
-    /// starts pls1.
+    /// starts pulseDown.
     /// </summary>
-    private void pls_Tick(object sender, EventArgs e)
+    private void pulseUp_Tick(object sender, EventArgs e)
     {
         if (r == 69 && g == 69 && g == 69)
         {
-            pls1.Start();
-            pls.Stop();
+            pulseDown.Start();
+            pulseUp.Stop();
         }
         else
         {
@@ -46,17 +46,17 @@ public class PulseForm : Form
     }
 
     /// <summary>
-    /// Lowers the shade by 1 every 10 ms back to 5, then restarts pls, so the pulse repeats.
+    /// Lowers the shade by 1 every 10 ms back to 5, then restarts pulseUp, so the pulse repeats.
     /// </summary>
-    private void pls1_Tick(object sender, EventArgs e)
+    private void pulseDown_Tick(object sender, EventArgs e)
     {
         if (r == 5 && g == 5 && g == 5)
         {
             r = 5;
             g = 5;
             b = 5;
-            pls.Start();
-            pls1.Stop();
+            pulseUp.Start();
+            pulseDown.Stop();
         }
         else
         {
@@ -78,15 +78,15 @@ public class PulseForm : Form
 
     /// <summary>
     /// The panel at (1,1), 220×179, leaves a frame of about 1 to 2 pixels of the picture box
-    /// exposed. pls is enabled here, so the pulse starts as soon as the form is created.
+    /// exposed. pulseUp is enabled here, so the pulse starts as soon as the form is created.
     /// </summary>
     private void InitializeComponent()
     {
         components = new Container();
         pictureBox1 = new PictureBox();
         panel1 = new Panel();
-        pls = new Timer(components);
-        pls1 = new Timer(components);
+        pulseUp = new Timer(components);
+        pulseDown = new Timer(components);
         load = new BackgroundWorker();
         ((ISupportInitialize)pictureBox1).BeginInit();
         SuspendLayout();
@@ -101,11 +101,11 @@ public class PulseForm : Form
         panel1.Name = "panel1";
         panel1.Size = new Size(220, 179);
         panel1.TabIndex = 18;
-        pls.Enabled = true;
-        pls.Interval = 15;
-        pls.Tick += new EventHandler(pls_Tick);
-        pls1.Interval = 10;
-        pls1.Tick += new EventHandler(pls1_Tick);
+        pulseUp.Enabled = true;
+        pulseUp.Interval = 15;
+        pulseUp.Tick += new EventHandler(pulseUp_Tick);
+        pulseDown.Interval = 10;
+        pulseDown.Tick += new EventHandler(pulseDown_Tick);
         AutoScaleDimensions = new SizeF(6F, 13F);
         AutoScaleMode = AutoScaleMode.Font;
         BackColor = Color.White;

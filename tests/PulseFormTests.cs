@@ -24,18 +24,18 @@ public class PulseFormTests
     {
         using (var form = new PulseForm())
         {
-            Timer pls = Field<Timer>(form, "pls"), pls1 = Field<Timer>(form, "pls1");
+            Timer pulseUp = Field<Timer>(form, "pulseUp"), pulseDown = Field<Timer>(form, "pulseDown");
             var box = Field<PictureBox>(form, "pictureBox1");
-            Assert.True(pls.Enabled && !pls1.Enabled);
-            Assert.Equal(new[] { 15, 10 }, new[] { pls.Interval, pls1.Interval });
-            Tick(pls, 64);
+            Assert.True(pulseUp.Enabled && !pulseDown.Enabled);
+            Assert.Equal(new[] { 15, 10 }, new[] { pulseUp.Interval, pulseDown.Interval });
+            Tick(pulseUp, 64);
             Assert.Equal(Color.FromArgb(69, 69, 69), box.BackColor);
-            Tick(pls, 1);
-            Assert.True(!pls.Enabled && pls1.Enabled);
-            Tick(pls1, 64);
+            Tick(pulseUp, 1);
+            Assert.True(!pulseUp.Enabled && pulseDown.Enabled);
+            Tick(pulseDown, 64);
             Assert.Equal(Color.FromArgb(5, 5, 5), box.BackColor);
-            Tick(pls1, 1);
-            Assert.True(pls.Enabled && !pls1.Enabled);
+            Tick(pulseDown, 1);
+            Assert.True(pulseUp.Enabled && !pulseDown.Enabled);
         }
     }
 
@@ -44,9 +44,9 @@ public class PulseFormTests
     {
         using (var form = new PulseForm())
         {
-            var pls = Field<Timer>(form, "pls");
-            pls.Stop();
-            Tick(pls, 20);
+            var pulseUp = Field<Timer>(form, "pulseUp");
+            pulseUp.Stop();
+            Tick(pulseUp, 20);
             form.Show();
             for (int i = 0; i < 20; i++)
             {
