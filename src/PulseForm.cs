@@ -30,7 +30,7 @@ public class PulseForm : Form
     /// </summary>
     private void pulseUp_Tick(object sender, EventArgs e)
     {
-        if (r == 69 && g == 69 && g == 69)
+        if (r == 69 && g == 69 && b == 69)
         {
             pulseDown.Start();
             pulseUp.Stop();
@@ -50,7 +50,7 @@ public class PulseForm : Form
     /// </summary>
     private void pulseDown_Tick(object sender, EventArgs e)
     {
-        if (r == 5 && g == 5 && g == 5)
+        if (r == 5 && g == 5 && b == 5)
         {
             r = 5;
             g = 5;
